@@ -1199,8 +1199,8 @@ public class IOSSDKManager : MonoBehaviour
 
     /// <summary>
     /// Editor menu action that builds the objects the native side expects. It makes sure a
-    /// GameObject named exactly "IOSSDKManager" carries IOSSDKManager and IOSSDK. It also makes
-    /// sure a "StoreKitManager" object carries the three StoreKit and payment components.
+    /// GameObject named exactly "IOSSDKManager" carries IOSSDKManager, IOSSDK and IOSLogSDK. It
+    /// also makes sure a "StoreKitManager" object carries the three StoreKit and payment components.
     /// </summary>
     [ContextMenu("检测IOS框架")]
     private void CheckFramework()
@@ -1221,6 +1221,10 @@ public class IOSSDKManager : MonoBehaviour
         if (sdkObject.GetComponent<IOSSDK>() == null)
         {
             sdkObject.AddComponent<IOSSDK>();
+        }
+        if (sdkObject.GetComponent<IOSLogSDK>() == null)
+        {
+            sdkObject.AddComponent<IOSLogSDK>();
         }
 
         GameObject storeObject = GameObject.Find("StoreKitManager");

@@ -11,6 +11,7 @@ public class StartUpTests
 		GameObject sdkObject = GameObject.Find("IOSSDKManager");
 		Assert.NotNull(sdkObject.GetComponent<IOSSDKManager>());
 		Assert.NotNull(sdkObject.GetComponent<IOSSDK>());
+		Assert.NotNull(sdkObject.GetComponent<IOSLogSDK>());
 		GameObject storeObject = GameObject.Find("StoreKitManager");
 		Assert.NotNull(storeObject.GetComponent<StoreKitManager>());
 		Assert.NotNull(storeObject.GetComponent<StoreKitBinding>());
