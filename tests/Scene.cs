@@ -30,6 +30,8 @@ static class Scene
 	public static IOSSDKManager Fresh()
 	{
 		Player.RunFrame();
+		foreach (string id in IOSPaymentManager.instance.productIdentifiers)
+			NativePlugin.SetPaid(id, false);
 		NativePlugin.ClearJournal();
 		NativePlugin.ClearAnswers();
 		Player.Log.Clear();
