@@ -22,6 +22,7 @@ static class Scene
 		Player.RunFrames(2);
 		StartUpJournal = NativePlugin.Journal.ToList();
 		StartUpLog = Player.Log.ToList();
+		new GameObject("TestReceiver").AddComponent<TestReceiver>();
 	}
 
 	/// <summary>
@@ -35,6 +36,7 @@ static class Scene
 		NativePlugin.ClearJournal();
 		NativePlugin.ClearAnswers();
 		Player.Log.Clear();
+		TestReceiver.Got.Clear();
 		return Manager;
 	}
 
@@ -46,5 +48,18 @@ static class Scene
 	public static string[] Names()
 	{
 		return NativePlugin.Journal.Select(c => c.Name).ToArray();
+	}
+}
+
+/// <summary>
+/// A game object that a request names as its reply target, with the method "Reply".
+/// </summary>
+class TestReceiver : MonoBehaviour
+{
+	public static readonly List<string> Got = new List<string>();
+
+	void Reply(string message)
+	{
+		Got.Add(message);
 	}
 }
