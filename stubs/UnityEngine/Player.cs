@@ -56,7 +56,7 @@ namespace StandIn
 			{
 				foreach (Component c in go.components.ToArray())
 				{
-					if (c is MonoBehaviour b && !b.started && b != null)
+					if (c is MonoBehaviour b && !b.started)
 					{
 						b.started = true;
 						Invoke(b, "Start");
