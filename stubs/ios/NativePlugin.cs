@@ -175,11 +175,11 @@ namespace StandIn
 			Journal.Add(call);
 			Console.WriteLine("[iOS] " + call);
 
+			if (name.StartsWith("_storeKit") && name != "_storeKitGetProductIdentifiersInfo")
+				return Store(name, args);
 			string answer;
 			if (!answers.TryGetValue(name, out answer))
 				answer = "";
-			if (name.StartsWith("_storeKit") && name != "_storeKitGetProductIdentifiersInfo")
-				return Store(name, args);
 			if (paramNames.EndsWith("gameObjectName gameMethodName"))
 				Player.UnitySendMessage(args[args.Length - 2], args[args.Length - 1], answer);
 			else if (receivers.TryGetValue(name, out string receiver))
