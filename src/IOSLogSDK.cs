@@ -748,10 +748,16 @@ using System.Runtime.InteropServices;
         private static extern void _GameCenter_UploadRankData();
         /// <summary>
         /// This is a separate slot from onSendLogCallback, but it follows the same rule: only the
-        /// last non-null callback is kept. No handler in this class invokes it, so any reply path
-        /// has to call it from elsewhere.
+        /// last non-null callback is kept. The native reply reaches it through
+        /// requestUploadRankDataFinished.
         /// </summary>
         private static OnServerCallback onUploadRankDataCallback;
+
+        public void requestUploadRankDataFinished(string returnValue)
+        {
+            Debug.Log("requestUploadRankDataFinished returnValue----->" + returnValue);
+            if (onUploadRankDataCallback != null) onUploadRankDataCallback(returnValue);
+        }
 
         public static void UploadRankData(OnServerCallback callback)
         {

@@ -1279,8 +1279,8 @@ public class IOSSDK : MonoBehaviour
     [DllImport("__Internal")]
     private static extern void _GameCenterShowCDKeyView();
     /// <summary>
-    /// Calls the native entry on every platform; onShowCDKeyViewCallback is stored but no handler
-    /// in this class reads it.
+    /// Calls the native entry on every platform; the native reply reaches onShowCDKeyViewCallback
+    /// through showCDKeyViewCallback.
     /// </summary>
     public static void ShowCDKeyView(OnServerCallback callback)
     {
@@ -2027,6 +2027,13 @@ public class IOSSDK : MonoBehaviour
         Debug.Log("requestGetCDKeyFinished returnValue----->" + returnValue);
         if (onGetCDKeyCallback != null)
             onGetCDKeyCallback(returnValue);
+    }
+
+    public void showCDKeyViewCallback(string returnValue)
+    {
+        Debug.Log("showCDKeyViewCallback returnValue----->" + returnValue);
+        if (onShowCDKeyViewCallback != null)
+            onShowCDKeyViewCallback(returnValue);
     }
 
     public void requestGetActionDataFinished(string returnValue)

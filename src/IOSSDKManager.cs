@@ -1106,13 +1106,16 @@ public class IOSSDKManager : MonoBehaviour
 
     public bool stopMusicOnAd = false; 
     /// <summary>
-    /// When stopMusicOnAd is false, the body does nothing and pause is ignored.
+    /// When stopMusicOnAd is false, the body does nothing and pause is ignored; otherwise it
+    /// pauses or resumes all of the game's audio.
     /// </summary>
     internal void SetAudioState(bool pause)
     {
         if (!stopMusicOnAd)
         {
+            return;
         }
+        AudioListener.pause = pause;
     }
 
     //上传存档

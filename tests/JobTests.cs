@@ -117,7 +117,7 @@ public class JobTests
 	[Fact]
 	public void ActivitiesPacksAndPromotion()
 	{
-		IOSSDKManager sdk = Fresh("_GameCenterGetActData", "acts", "_GameCenterGetPacksListT", "packs", "_GameCenterGetCDKeyT", "cdkey",
+		IOSSDKManager sdk = Fresh("_GameCenterGetActData", "acts", "_GameCenterGetPacksListT", "packs", "_GameCenterGetCDKeyT", "cdkey", "_GameCenterShowCDKeyView", "view",
 			"_GameCenterMyGoods", "goods", "_GameCenterGetPuzzlePiecesT", "pieces", "_GameCenterAddRechargeLogT", "recharged",
 			"_GameCenterGetOtherPayData", "paydata", "_GameCenterGetGamePromotionData", "promo", "_GameCenterGetRateT", "rate");
 		sdk.InitActivityData();
@@ -141,7 +141,7 @@ public class JobTests
 		Assert.Equal(new[] { "2017-3-5", "2017-4-5" }, Scene.Args("_GameCenterGetOtherPayData"));
 		Assert.Equal(new[] { "store-url", "2", "9" }, Scene.Args("_GameCenterGamePromotionToAppStore"));
 		Assert.Contains("_GameCenterShowCDKeyView", Scene.Names());
-		Replied("acts", "packs", "cdkey", "goods", "pieces", "recharged", "paydata", "promo", "rate");
+		Replied("acts", "packs", "cdkey", "view", "goods", "pieces", "recharged", "paydata", "promo", "rate");
 	}
 
 	[Fact]

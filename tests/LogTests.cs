@@ -28,11 +28,14 @@ public class LogTests
 		Assert.Equal(new[] { "logged", "logged" }, replies);
 
 		NativePlugin.ClearJournal();
+		NativePlugin.SetAnswer("_GameCenter_UploadRankData", "uploaded");
 		IOSLogSDK.InitRankData();
 		IOSLogSDK.SetGameScore(55);
 		IOSLogSDK.SetGameDistance(900);
 		IOSLogSDK.UploadRankData(replies.Add);
 		Assert.Equal(new[] { "_GameCenter_InitRankData", "_GameCenter_SetGameScore", "_GameCenter_SetGameDistance", "_GameCenter_UploadRankData" }, Scene.Names());
 		Assert.Equal(new[] { "900" }, Scene.Args("_GameCenter_SetGameDistance"));
+		Player.RunFrame();
+		Assert.Equal(new[] { "logged", "logged", "uploaded" }, replies);
 	}
 }

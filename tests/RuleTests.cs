@@ -37,9 +37,18 @@ public class RuleTests
 		Assert.Equal(new[] { "False 0 CD中 0", "False 0 失败 0" }, ad);
 
 		NativePlugin.SetAnswer("_GameCenterShowDomobVideo", "1_2_0");
+		sdk.stopMusicOnAd = true;
 		sdk.ShowDomobVideo(3, legacy.Add);
+		bool paused = AudioListener.pause;
 		Player.RunFrame();
+		sdk.stopMusicOnAd = false;
+		Assert.True(paused);
+		Assert.False(AudioListener.pause);
 		Assert.Equal(new[] { "1_2_0" }, legacy);
+
+		Player.UnitySendMessage("IOSSDKManager", "PauseAudioState", "");
+		Player.RunFrame();
+		Assert.False(AudioListener.pause);
 	}
 
 	[Fact]

@@ -96,6 +96,14 @@ namespace UnityEngine
 		}
 	}
 
+	/// <summary>
+	/// No sound plays here: pause is a plain flag.
+	/// </summary>
+	public static class AudioListener
+	{
+		public static bool pause { get; set; }
+	}
+
 	[AttributeUsage(AttributeTargets.Method)]
 	public sealed class ContextMenuAttribute : Attribute
 	{

@@ -79,6 +79,7 @@ namespace StandIn
 			{ "_GameCenterGetPacksListT", "requestGetPacksListFinished" },
 			{ "_GameCenterGetPacks", "requestGetPacksFinished" },
 			{ "_GameCenterGetCDKeyT", "requestGetCDKeyFinished" },
+			{ "_GameCenterShowCDKeyView", "showCDKeyViewCallback" },
 			{ "_GameCenterGetActionDataT", "requestGetActionDataFinished" },
 			{ "_GameCenterMyGoods", "requestMyGoodsDataFinished" },
 			{ "_GameCenterIsSendShiWuT", "requestIsSendShiWuFinished" },
@@ -116,6 +117,7 @@ namespace StandIn
 			{ "_GameCenter_ultios_getAllRanks", "requestUltiosGetAllRanksFinished" },
 			{ "_GameCenter_ultios_setAllRanks", "requestUltiosSetAllRanksFinished" },
 			{ "_LogSDK_SendLog", "requestSendLogFinished" },
+			{ "_GameCenter_UploadRankData", "requestUploadRankDataFinished" },
 		};
 
 		[DllImport("__Internal")]
