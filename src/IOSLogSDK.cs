@@ -40,10 +40,9 @@ using System.Runtime.InteropServices;
         {
             if (Application.platform == RuntimePlatform.IPhonePlayer)
             {
-                // A null callback leaves the previous one in place instead of clearing it. A send
-                // that passes no callback can therefore still run the callback from an earlier
-                // send when its reply arrives.
-                if (callback != null) onSendLogCallback = callback;
+                // A null callback clears the previous one, so a send that passes no callback does
+                // not run the callback from an earlier send when its reply arrives.
+                onSendLogCallback = callback;
                 // The native side is expected to collect the fields set through the Set* calls and
                 // send them as one record. Set every field of an event first and call this last,
                 // with the logType matching that event.
@@ -54,7 +53,7 @@ using System.Runtime.InteropServices;
         /// <summary>
         /// Receives the native reply to SendLog by method name, so renaming this method or the
         /// GameObject it sits on stops the callback with no compile error. It runs whatever
-        /// callback was stored last, even if that callback belonged to an earlier send.
+        /// callback the latest send stored, even if the reply belongs to an earlier send.
         /// </summary>
         public void requestSendLogFinished(string returnValue)
         {
@@ -748,7 +747,7 @@ using System.Runtime.InteropServices;
         private static extern void _GameCenter_UploadRankData();
         /// <summary>
         /// This is a separate slot from onSendLogCallback, but it follows the same rule: only the
-        /// last non-null callback is kept. The native reply reaches it through
+        /// last call's callback is kept, null included. The native reply reaches it through
         /// requestUploadRankDataFinished.
         /// </summary>
         private static OnServerCallback onUploadRankDataCallback;
@@ -763,7 +762,7 @@ using System.Runtime.InteropServices;
         {
             // The callback is stored before the platform check, unlike SendLog. Off iOS it is
             // still kept, even though no upload takes place.
-            if (callback != null) onUploadRankDataCallback = callback;
+            onUploadRankDataCallback = callback;
             if (Application.platform == RuntimePlatform.IPhonePlayer)
             {
                 // Call SetGameScore, SetGameTime and the other SetGame* methods after InitRankData

@@ -131,8 +131,6 @@ public class IOSPaymentManager : MonoBehaviour {
 		this.successIOSProductIdentifier = productIdentifier;
 		int purchaseId = this.getPurchaseIdByProduct(productIdentifier);
 		Debug.Log("purchaseId:" + purchaseId);
-		if (purchaseId == -1)
-			return;
 		if (isRestoreTransaction) {
 			if (mRestoreCallback != null) {
 				mRestoreCallback(true, purchaseId, productIdentifier);

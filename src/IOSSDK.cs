@@ -891,7 +891,7 @@ public class IOSSDK : MonoBehaviour
             string[] strs = returnValue.Split('_');
             type = int.Parse(strs[0]);
             code = int.Parse(strs[1]);
-            time = float.Parse(strs[2]);
+            time = float.Parse(strs[2], System.Globalization.CultureInfo.InvariantCulture);
 
             // A video reply resumes audio even when no legacy handler is registered.
             if(type == 1)
@@ -938,12 +938,11 @@ public class IOSSDK : MonoBehaviour
     #region GameCenter13.推广游戏相关
     [DllImport("__Internal")]
     private static extern string _GameCenterGetUserDefaultData();
-    /// <summary>
-    /// Unlike most wrappers this calls the native entry on every platform.
-    /// </summary>
     internal static string GameCenterGetUserDefaultData()
     {
-        return _GameCenterGetUserDefaultData();
+        if (Application.platform == RuntimePlatform.IPhonePlayer)
+            return _GameCenterGetUserDefaultData();
+        return "";
     }
 
     [DllImport("__Internal")]
@@ -1279,14 +1278,15 @@ public class IOSSDK : MonoBehaviour
     [DllImport("__Internal")]
     private static extern void _GameCenterShowCDKeyView();
     /// <summary>
-    /// Calls the native entry on every platform; the native reply reaches onShowCDKeyViewCallback
-    /// through showCDKeyViewCallback.
+    /// Calls the native entry only on an iPhone player; the native reply reaches
+    /// onShowCDKeyViewCallback through showCDKeyViewCallback.
     /// </summary>
     public static void ShowCDKeyView(OnServerCallback callback)
     {
         if (callback != null)
             onShowCDKeyViewCallback = callback;
-        _GameCenterShowCDKeyView();
+        if (Application.platform == RuntimePlatform.IPhonePlayer)
+            _GameCenterShowCDKeyView();
     }
     #endregion
 
@@ -1779,13 +1779,15 @@ public class IOSSDK : MonoBehaviour
     [DllImport("__Internal")]
     private static extern void _GameCenterGamePveInit();
     /// <summary>
-    /// The PvE wrappers call the native entry with no platform check.
+    /// The PvE wrappers keep the callback on every platform and call the native entry only on an
+    /// iPhone player.
     /// </summary>
     internal static void GamePveInit(OnServerCallback callback)
     {
         if (callback != null)
             onGamePveInitCallback = callback;
-        _GameCenterGamePveInit();
+        if (Application.platform == RuntimePlatform.IPhonePlayer)
+            _GameCenterGamePveInit();
     }
 
     [DllImport("__Internal")]
@@ -1794,7 +1796,8 @@ public class IOSSDK : MonoBehaviour
     {
         if (callback != null)
             onAddGamePveCallback = callback;
-        _GameCenterAddGamePve();
+        if (Application.platform == RuntimePlatform.IPhonePlayer)
+            _GameCenterAddGamePve();
     }
 
     [DllImport("__Internal")]
@@ -1803,7 +1806,8 @@ public class IOSSDK : MonoBehaviour
     {
         if (callback != null)
             onAddPveScoreCallback = callback;
-        _GameCenterAddPveScore(count, time, score, maxScore, force);
+        if (Application.platform == RuntimePlatform.IPhonePlayer)
+            _GameCenterAddPveScore(count, time, score, maxScore, force);
     }
 
     [DllImport("__Internal")]
@@ -1812,7 +1816,8 @@ public class IOSSDK : MonoBehaviour
     {
         if (callback != null)
             onGetPveRankCallback = callback;
-        _GameCenterGetPveRank(offset, limit);
+        if (Application.platform == RuntimePlatform.IPhonePlayer)
+            _GameCenterGetPveRank(offset, limit);
     }
 
     void requestGamePveInitFinished(string returnValue)
@@ -2112,8 +2117,9 @@ public class IOSSDK : MonoBehaviour
     [DllImport("__Internal")]
     private static extern void _GameCenterShareToWechat(bool isShareFriend, string title, string desc, string iconUrl, string shareUrl);
     /// <summary>
-    /// No platform check here; the success and fail slots are shared with ShareWeChat and
-    /// ShareToWechatImage, so the latest registration handles any WeChat share result.
+    /// The callbacks are kept on every platform; the success and fail slots are shared with
+    /// ShareWeChat and ShareToWechatImage, so the latest registration handles any WeChat share
+    /// result.
     /// </summary>
     internal static void ShareToWechat(bool isShareFriend, string title, string desc, string iconUrl, string shareUrl, OnSendWeChatResult successBack, OnSendWeChatResult failBack)
     {
@@ -2122,7 +2128,8 @@ public class IOSSDK : MonoBehaviour
         if (failBack != null)
             onSendWeChatFail = failBack;
 
-        _GameCenterShareToWechat(isShareFriend, title, desc, iconUrl, shareUrl);
+        if (Application.platform == RuntimePlatform.IPhonePlayer)
+            _GameCenterShareToWechat(isShareFriend, title, desc, iconUrl, shareUrl);
     }
     [DllImport("__Internal")]
     private static extern void _GameCenterShareToWechatImage(bool isShareFriend, string title, string desc, string iconUrl, string imageData);
@@ -2133,7 +2140,8 @@ public class IOSSDK : MonoBehaviour
         if (failBack != null)
             onSendWeChatFail = failBack;
 
-        _GameCenterShareToWechatImage(isShareFriend, title, desc, iconUrl, imageData);
+        if (Application.platform == RuntimePlatform.IPhonePlayer)
+            _GameCenterShareToWechatImage(isShareFriend, title, desc, iconUrl, imageData);
     }
 
     [DllImport("__Internal")]

@@ -5,7 +5,7 @@ using Xunit;
 public class LogTests
 {
 	[Fact]
-	public void DeathRecordIsSentInOrderAndTheReplyReachesTheLatestCallback()
+	public void DeathRecordIsSentInOrderAndTheReplyReachesOnlyItsOwnSendsCallback()
 	{
 		Scene.Fresh();
 		List<string> replies = new List<string>();
@@ -25,7 +25,7 @@ public class LogTests
 
 		IOSLogSDK.SendLog(4);
 		Player.RunFrame();
-		Assert.Equal(new[] { "logged", "logged" }, replies);
+		Assert.Equal(new[] { "logged" }, replies);
 
 		NativePlugin.ClearJournal();
 		NativePlugin.SetAnswer("_GameCenter_UploadRankData", "uploaded");
@@ -36,6 +36,9 @@ public class LogTests
 		Assert.Equal(new[] { "_GameCenter_InitRankData", "_GameCenter_SetGameScore", "_GameCenter_SetGameDistance", "_GameCenter_UploadRankData" }, Scene.Names());
 		Assert.Equal(new[] { "900" }, Scene.Args("_GameCenter_SetGameDistance"));
 		Player.RunFrame();
-		Assert.Equal(new[] { "logged", "logged", "uploaded" }, replies);
+		Assert.Equal(new[] { "logged", "uploaded" }, replies);
+		IOSLogSDK.UploadRankData(null);
+		Player.RunFrame();
+		Assert.Equal(new[] { "logged", "uploaded" }, replies);
 	}
 }

@@ -37,6 +37,13 @@ public class StoreTests
 		Player.RunFrame();
 		Assert.Equal(new[] { "True 3 " + Goods3 }, results);
 		Assert.Equal(Goods3, pay.LastSuccessProductIdentifier);
+
+		results.Clear();
+		NativePlugin.SetPaid("com.aldenia.xdkptw.gift", true);
+		pay.startPurchaseByStoreKit("com.aldenia.xdkptw.gift", results.Add, Paid);
+		Player.RunFrame();
+		Assert.Equal(new[] { "True -1 com.aldenia.xdkptw.gift" }, results);
+		NativePlugin.SetPaid("com.aldenia.xdkptw.gift", false);
 	}
 
 	[Fact]
@@ -107,14 +114,6 @@ public class StoreTests
 		pay.startPurchaseByStoreKit(7, results.Add, Paid);
 		Assert.Equal(new[] { "计费点ID索引越界", "计费点ID索引越界" }, results);
 		Assert.Empty(NativePlugin.Journal);
-
-		results.Clear();
-		pay.startPurchaseByStoreKit(1, results.Add, Paid);
-		Player.RunFrame();
-		results.Clear();
-		Player.UnitySendMessage("StoreKitManager", "productPurchased", "{\"productIdentifier\":\"com.other.item\",\"base64EncodedTransactionReceipt\":\"\",\"quantity\":1}");
-		Player.RunFrame();
-		Assert.Empty(results);
 	}
 
 	[Fact]
