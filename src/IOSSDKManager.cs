@@ -546,8 +546,7 @@ public class IOSSDKManager : MonoBehaviour
     /// </summary>
     public string GetNickname()
     {
-        string result = IOSSDK.GetNickname(); 
-        return result; 
+        return IOSSDK.GetNickname();
     }
 
 	/// <summary>
@@ -607,12 +606,12 @@ public class IOSSDKManager : MonoBehaviour
     //拼图
     public void GetPuzzlePieces(OnServerCallback callback)
     {
-        IOSSDK.GetPuzzlePiecesT(callback);;
+        IOSSDK.GetPuzzlePiecesT(callback);
     }
     //Log expand_min/max money_min/max button_id
     public void GetLogInit(OnServerCallback callback)
     {
-        IOSSDK.GetLogInitT(callback);;
+        IOSSDK.GetLogInitT(callback);
     }
 
     //充值Log
@@ -825,7 +824,6 @@ public class IOSSDKManager : MonoBehaviour
         // The list is replaced with a new one and not reused, so any reference a caller held to
         // the old list stops changing.
         friends.Clear();
-        friends = null;
         friends = new List<GameCenterUserInfoVO>();
 
         if (data.Length == 0)
@@ -835,12 +833,11 @@ public class IOSSDKManager : MonoBehaviour
 
         List<object> arr = JsonParser.Deserialize(data) as List<object>;
 
-        GameCenterUserInfoVO info = null;
         // The foreach casts each element to a dictionary. A non-object element throws
         // InvalidCastException, and a missing key throws KeyNotFoundException.
         foreach (Dictionary<string, object> valueDic in arr)
         {
-            info = new GameCenterUserInfoVO();
+            GameCenterUserInfoVO info = new GameCenterUserInfoVO();
             // Concatenating with "" turns a JSON null into an empty string, so these fields never
             // hold null.
             info.name = valueDic["name"] + "";
